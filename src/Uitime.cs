@@ -7,6 +7,7 @@ public class Uitime : MonoBehaviour {
     // Use this for initialization
     void Start () {
         text = GetComponent<Text>();
+        PlayerTime = 0;
         //调用时间计数方法，传递时间。在0的时候调用，之后10秒调用一次
         InvokeRepeating("TimeCount", 0, 10);
 
