@@ -13,7 +13,7 @@ namespace UnityEngine
 
         public void AddForce(Vector2 force)
         {
-            velocity = new Vector2(velocity.x + force.x * Time.deltaTime / mass, velocity.y + force.y * Time.deltaTime / mass);
+            velocity += force * (Time.deltaTime / mass);
         }
     }
 
@@ -85,11 +85,12 @@ namespace UnityEngine
         internal static void Step(float deltaTime)
         {
             var colliders = Colliders();
-            foreach (var own in colliders.Where(c => c.attachedRigidbody != null))
+            var withBodies = colliders.Where(c => c.attachedRigidbody != null).ToList();
+            foreach (var own in withBodies)
             {
                 var body = own.attachedRigidbody;
-                body.velocity = new Vector2(body.velocity.x + gravity.x * deltaTime, body.velocity.y + gravity.y * deltaTime);
-                body.transform.Translate(new Vector3(body.velocity.x, body.velocity.y, 0f) * deltaTime);
+                body.velocity += gravity * deltaTime;
+                body.transform.Translate(body.velocity * deltaTime);
                 if (own.isTrigger || body.velocity.y > 0f)
                     continue;
                 foreach (var ground in colliders.Where(c => c.gameObject != own.gameObject && !c.isTrigger && c.bounds.Intersects(own.bounds)))
@@ -100,7 +101,7 @@ namespace UnityEngine
                 }
             }
             var now = new HashSet<(Collider2D, Collider2D)>();
-            foreach (var a in colliders.Where(c => c.attachedRigidbody != null))
+            foreach (var a in withBodies)
                 foreach (var b in colliders)
                 {
                     if (a.gameObject == b.gameObject || !(a.isTrigger || b.isTrigger) || now.Contains((b, a)) || !a.bounds.Intersects(b.bounds))
