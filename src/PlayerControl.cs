@@ -36,17 +36,17 @@ public class PlayerControl : MonoBehaviour {
         //获取当前游戏对象的碰撞器组件边界值
         Bounds Pbounds = GetComponent<Collider2D>().bounds;
         //定义一个新的浮点型变量
-        float extraHeightText;
+        float extraHeight;
         //再定义一个新的Vector3变量，获取物体边界的尺寸
         Vector3 size = Pbounds.size;
         //通过最小值等于Y轴的数值*0.1
-        extraHeightText = size.y * 0.1f;
+        extraHeight = size.y * 0.1f;
         //定义一个新的二维向量
         Vector2 start;
         //声明一个新的变量
         Vector3 center = Pbounds.center;
         //最小Y轴的值赋值给二维向量的Y值
-        start = new Vector2(center.x, (Pbounds.min.y - extraHeightText));
+        start = new Vector2(center.x, (Pbounds.min.y - extraHeight));
         //射线检测碰撞（单点检测，某个点是否和游戏对象发生碰撞）
         RaycastHit2D raycastHit2D = Physics2D.Linecast(start, Pbounds.center);
         //判断射线检测到的碰撞物体是否为自己的游戏对象
