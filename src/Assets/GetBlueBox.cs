@@ -71,30 +71,30 @@ public class GetBlueBox : MonoBehaviour
 
     public void OnGUI()
     {
-        GUIStyle mystyle1 = new GUIStyle();
-        mystyle1.normal.textColor = new Color(1.0f, 0.0f, 0.0f);
-        mystyle1.fontSize = 40;
+        GUIStyle myStyle = new GUIStyle();
+        myStyle.normal.textColor = new Color(1.0f, 0.0f, 0.0f);
+        myStyle.fontSize = 40;
         if (IsShow)
         {
-            GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.1f, 5.0f, 1.0f), "穷鬼,有三万才能打开", mystyle1);
+            GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.1f, 5.0f, 1.0f), "穷鬼,有三万才能打开", myStyle);
         }
 
         switch (BlueBoxSum)
         {
             case 1:
-                GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.1f, 5.0f, 1.0f), "拿三万块钱做酒席，收礼收到五万", mystyle1);
+                GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.1f, 5.0f, 1.0f), "拿三万块钱做酒席，收礼收到五万", myStyle);
                 break;
             case 2:
-                GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.1f, 5.0f, 1.0f), "亲戚拉你开店挣到20万", mystyle1);
+                GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.1f, 5.0f, 1.0f), "亲戚拉你开店挣到20万", myStyle);
                 break;
         }
         switch (BadSum)
         {
             case 1:
-                GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.1f, 5.0f, 1.0f), "走在路上莫名其妙摔断了腿，花了1万治疗", mystyle1);
+                GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.1f, 5.0f, 1.0f), "走在路上莫名其妙摔断了腿，花了1万治疗", myStyle);
                 break;
             case 2:
-                GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.1f, 5.0f, 1.0f), "和网友见面，结果是仙人跳，被敲诈了三万元", mystyle1);
+                GUI.Label(new Rect(Screen.width * 0.8f, Screen.height * 0.1f, 5.0f, 1.0f), "和网友见面，结果是仙人跳，被敲诈了三万元", myStyle);
                 break;
         }
 
